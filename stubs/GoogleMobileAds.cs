@@ -1,0 +1,36 @@
+// Stand-in for the Google Mobile Ads API that src/ calls; not the real SDK. No network and no ads:
+// it only keeps what a player would see, for the host to print.
+namespace GoogleMobileAds.Api {
+
+	public class AdRequest {
+		public class Builder {
+			public AdRequest Build() => new AdRequest();
+		}
+	}
+
+	public class AdSize {
+		public static readonly AdSize Banner = new AdSize();
+	}
+
+	public enum AdPosition { Top }
+
+	public class BannerView {
+		public bool shown;
+		public BannerView(string adUnitId, AdSize adSize, AdPosition position) { }
+		public void LoadAd(AdRequest request) { }
+		public void Show() => shown = true;
+		public void Hide() => shown = false;
+	}
+
+	public class InterstitialAd {
+		/// <summary>The newest interstitial, so the host can tell whether it was shown.</summary>
+		public static InterstitialAd last;
+		public bool shown;
+		bool loaded;
+
+		public InterstitialAd(string adUnitId) => last = this;
+		public void LoadAd(AdRequest request) => loaded = true;
+		public bool IsLoaded() => loaded;
+		public void Show() => shown = true;
+	}
+}
