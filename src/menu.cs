@@ -13,8 +13,8 @@ public class menu : MonoBehaviour {
 	public static int ldg = 0;
 
 	/// <summary>
-	/// Static, so the chosen car index stays set when the scene is loaded again. Start does not
-	/// reset it, but it does show car a1.
+	/// Static, so the chosen car index carries into the ride scene (motorsecim). Start sets it
+	/// back to 0 with car a1 shown, matching kilit's slot 0.
 	/// </summary>
 	public static int sayac;
 
@@ -319,6 +319,7 @@ public class menu : MonoBehaviour {
 		}
 	}
 	void Start () {
+		sayac = 0;
 		a1.active = true;
 		a2.active = false;
 		a3.active = false;
