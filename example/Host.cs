@@ -67,7 +67,7 @@ public class Host {
 
 	void Show()
 	{
-		Console.WriteLine("scene " + Application.loadedLevelName);
+		Console.WriteLine("screen " + Application.loadedLevelName);
 		foreach (var o in Engine.objects.Where(o => o.active)) {
 			if (o.GetComponent<Text>() is Text t) Console.WriteLine(o.name + ": " + t.text);
 			if (o.GetComponent<Image>() is Image i) Console.WriteLine(o.name + " fill " + i.fillAmount);
@@ -163,7 +163,7 @@ public class Host {
 		foreach (var (name, script) in traffic)
 			Obj(name).AddComponent(typeof(menu).Assembly.GetType(script)).transform.position = new Vector3(0, 0, z += 20);
 		var ta = Add<TerrainAraba>("TerrainAraba");
-		foreach (var f in typeof(TerrainAraba).GetFields())
+		foreach (var f in typeof(TerrainAraba).GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
 			f.SetValue(ta, GameObject.Find("araba" + f.Name.Substring(1)));
 		Wire(Add<mapotoban>("mapotoban"), "mapotoban ");
 		foreach (var n in new[] { "Camera 1", "Camera 2" }) {
