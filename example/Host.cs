@@ -62,7 +62,7 @@ public class Host {
 	{
 		var other = GameObject.Find(name) ?? new GameObject(name);
 		var collider = other.GetComponent<Collider>() ?? (Collider)other.AddComponent(typeof(Collider));
-		Engine.Frame(() => bike.SendMessage(message, collision ? new Collision { gameObject = other } : collider));
+		Engine.Frame(() => bike?.SendMessage(message, collision ? new Collision { gameObject = other } : collider));
 	}
 
 	void Show()
@@ -111,6 +111,7 @@ public class Host {
 			Add<reklam>("reklam");
 			var ads = Wire(Add<reklamADS>("reklamADS"));
 			Add<reklamvideo>("reklamvideo");
+			Add<hediye>("hediye");
 			Button("sag", m.gameObject, () => { m.sag(); k.sag(); });
 			Button("sol", m.gameObject, () => { m.sol(); k.sol(); });
 			Button("oyna", k.oyna, m.play);

@@ -73,7 +73,6 @@ namespace UnityEngine {
 	public class Component : Object {
 		public GameObject gameObject;
 		public Transform transform => gameObject.transform;
-		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 
 		internal Component Clone()
 		{
@@ -110,8 +109,7 @@ namespace UnityEngine {
 	public class Collision { public GameObject gameObject; }
 
 	public class AudioSource : Behaviour {
-		public int plays;
-		public void Play() => plays++;
+		public void Play() { }
 	}
 
 	public static class AudioListener {
