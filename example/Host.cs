@@ -12,6 +12,7 @@ using UnityEngine.UI;
 
 public class Host {
 	public static readonly string[] Levels = { "anamenu", "mapsecim", "DemoScene", "otoban", "Scene 2", "loadingg", "score" };
+	const BindingFlags Declared = BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
 	Dictionary<string, (GameObject obj, Action act)> buttons;
 	GameObject bike;
 
@@ -90,7 +91,7 @@ public class Host {
 	/// <summary>Fills each empty public object field of c with the scene object named prefix + field name.</summary>
 	T Wire<T>(T c, string prefix = "") where T : Component
 	{
-		foreach (var f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Where(f => f.GetValue(c) == null)) {
+		foreach (var f in typeof(T).GetFields(Declared).Where(f => f.GetValue(c) == null)) {
 			var o = GameObject.Find(prefix + f.Name) ?? Obj(prefix + f.Name);
 			f.SetValue(c, f.FieldType == typeof(GameObject) ? o : o.GetComponent(f.FieldType) ?? o.AddComponent(f.FieldType));
 		}
@@ -148,7 +149,9 @@ public class Host {
 		var t = Add<temas>("motor");
 		t.anim = Add<Animator>("puan");
 		Wire(t);
-		Wire(Add<yolclon>("motor")).yol = Obj("Terrain");
+		var yc = Add<yolclon>("motor");
+		yc.yol = Obj("Terrain");
+		Wire(yc);
 		Wire(Add<motorsecim>("motor"));
 		Add<tekerlek>("teker on");
 		Add<tekerlek>("teker arka");
@@ -164,7 +167,7 @@ public class Host {
 		foreach (var (name, script) in traffic)
 			Obj(name).AddComponent(typeof(menu).Assembly.GetType(script)).transform.position = new Vector3(0, 0, z += 20);
 		var ta = Add<TerrainAraba>("TerrainAraba");
-		foreach (var f in typeof(TerrainAraba).GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+		foreach (var f in typeof(TerrainAraba).GetFields(Declared))
 			f.SetValue(ta, GameObject.Find("araba" + f.Name.Substring(1)));
 		Wire(Add<mapotoban>("mapotoban"), "mapotoban ");
 		foreach (var n in new[] { "Camera 1", "Camera 2" }) {
