@@ -19,6 +19,8 @@ public class Host {
 	public Host()
 	{
 		Input.acceleration = default;
+		Engine.frames = 0;
+		BannerView.live.Clear();
 		Application.quitRequested = false;
 		Application.levels = Levels;
 		Application.build = Build;
@@ -79,7 +81,7 @@ public class Host {
 		Console.WriteLine("off: " + string.Join(", ", Engine.objects.Where(o => !o.active).Select(o => o.name)));
 		foreach (var o in Engine.objects.Where(o => o == bike || o.name.StartsWith("araba") || o.name.StartsWith("Terrain") || o.GetComponent<tekerlek>() != null))
 			Console.WriteLine(o.name + " at " + o.transform.position + " turned " + o.transform.rotation.eulerAngles.x);
-		Console.WriteLine("banner " + (reklam.reklamObjesi?.shown == true ? "shown" : "hidden"));
+		Console.WriteLine("banner " + (BannerView.live.Any(b => b.shown) ? "shown" : "hidden"));
 		Console.WriteLine("interstitial " + (InterstitialAd.last?.shown == true ? "shown" : "not shown"));
 		Console.WriteLine("volume " + AudioListener.volume);
 	}

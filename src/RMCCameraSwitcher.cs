@@ -8,11 +8,13 @@ public class RMCCameraSwitcher : MonoBehaviour {
 	
 	void Start () {
 		cameras = GameObject.FindGameObjectsWithTag("MainCamera");
+		for(int i = 0; i < cameras.Length; i++)
+			cameras[i].GetComponent<Camera>().enabled = i == actCamera;
 	}
 	
 	void Update () {
 		// C cycles through MainCamera-tagged cameras, wrapping to the first. actCamera starts at
-		// 0, so only that camera should begin enabled.
+		// 0, and Start leaves only that camera enabled.
 		if(Input.GetKeyDown(KeyCode.C)){
 			if(actCamera < cameras.Length - 1){
 				cameras[actCamera].GetComponent<Camera>().enabled = false;

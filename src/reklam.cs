@@ -5,8 +5,9 @@ public class reklam : MonoBehaviour {
 public static BannerView reklamObjesi;
 	// Use this for initialization
 	void Start () {
-		// Each Start makes a new banner and replaces the static reference. Visibility follows the
-		// scene name; unlisted scenes get no Show or Hide call.
+		// Each Start destroys the previous banner, makes a new one and replaces the static
+		// reference. Visibility follows the scene name; unlisted scenes get no Show or Hide call.
+		if (reklamObjesi != null) reklamObjesi.Destroy ();
 		reklamObjesi = new BannerView ("ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX", AdSize.Banner, AdPosition.Top);
 		AdRequest istek = new AdRequest.Builder (). Build ();
 		reklamObjesi.LoadAd (istek);

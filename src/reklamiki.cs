@@ -25,6 +25,11 @@ public class reklamiki : MonoBehaviour {
 			reklamObjesi.LoadAd(istek);
 			StartCoroutine(ReklamiGoster());
 	}
+
+	// Releases the interstitial when the scene is left.
+	void OnDestroy () {
+		reklamObjesi.Destroy ();
+	}
 	
 	// Update is called once per frame
 	void Update () {

@@ -33,7 +33,7 @@ public class yon : MonoBehaviour {
 	/// Touches act only on their Began and Ended phases over a button, so a finger that slides off
 	/// before lifting leaves the input unchanged.
 	/// </summary>
-	void FixedUpdate ()
+	void Update ()
 	{foreach (Touch touch in Input.touches) {
 			if (touch.phase == TouchPhase.Began && gaz.HitTest (touch.position)) {//gaz basıldı
 				RMCRealisticMotorcycleController.motorInput = 1.0f;//ileri
@@ -160,8 +160,8 @@ public class yon : MonoBehaviour {
 				}
 	}
 	
-	// Update is called once per frame
-	void Update () {
+	// LateUpdate is called once per frame, after Update
+	void LateUpdate () {
 		drm = 0;		
 	}
 }

@@ -227,12 +227,15 @@ namespace UnityEngine {
 
 	/// <summary>
 	/// Not Unity API: the stand-in's scene and frame loop, driven by the host. A frame starts new
-	/// behaviours, runs the host's event, Update, FixedUpdate and OnGUI of enabled behaviours on
-	/// active objects, steps coroutines, clears the frame's input and then does a requested load.
+	/// behaviours, runs the host's event, the physics steps due (FixedUpdate), then Update, LateUpdate
+	/// and OnGUI of enabled behaviours on active objects, steps coroutines, clears the frame's input
+	/// and then does a requested load.
 	/// </summary>
 	public static class Engine {
 		public static List<GameObject> objects = new List<GameObject>();
 		internal static List<IEnumerator> routines = new List<IEnumerator>();
+		/// <summary>Physics runs 50 steps a second; at a higher frame rate some frames run none.</summary>
+		public static int frameRate = 50, frames;
 
 		public static void Load(int index)
 		{
@@ -254,9 +257,12 @@ namespace UnityEngine {
 				Call(b, "Start");
 			}
 			hostEvent?.Invoke();
-			foreach (var method in new[] { "Update", "FixedUpdate", "OnGUI" })
-				foreach (var b in Running().Where(b => b.started))
-					Call(b, method);
+			frames++;
+			int steps = frames * 50 / frameRate - (frames - 1) * 50 / frameRate;
+			foreach (var method in new[] { "FixedUpdate", "Update", "LateUpdate", "OnGUI" })
+				for (int i = method == "FixedUpdate" ? steps : 1; i > 0; i--)
+					foreach (var b in Running().Where(b => b.started))
+						Call(b, method);
 			foreach (var r in routines.ToList())
 				if (!r.MoveNext()) routines.Remove(r);
 			Input.touches = new Touch[0];

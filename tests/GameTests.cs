@@ -22,6 +22,7 @@ public class GameTests {
 		foreach (var f in typeof(menu).Assembly.GetTypes().SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)))
 			f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
 		Advertisement.outcome = ShowResult.Finished;
+		Engine.frameRate = 50;
 	}
 
 	/// <summary>Runs the commands in a new host and returns everything it printed.</summary>
@@ -140,6 +141,10 @@ public class GameTests {
 		Assert.Contains("zaman: 1\n", s[1]);
 		Near(51, Pos(s[2], "motor").z);
 		Assert.Contains("sagok", On(s[2]));
+
+		// At 60 frames a second every sixth frame runs no physics step; the touch lands on one.
+		Engine.frameRate = 60;
+		Near(50, Pos(Last(Play(ToRide, Lines("frames 5", "touch gaz began", "frames 61", "show"))), "motor").z);
 	}
 
 	[Fact]
