@@ -2,8 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Car select screen. Only one of a1 to a9 is shown at a time, and the power, handling and brake
-/// bars show that car's stats as fill amounts from 0 to 1.
+/// Bike select screen. Only one of a1 to a9 is shown at a time, and the power, handling and brake
+/// bars show that bike's stats as fill amounts from 0 to 1.
 /// </summary>
 public class menu : MonoBehaviour {
 
@@ -13,8 +13,8 @@ public class menu : MonoBehaviour {
 	public static int ldg = 0;
 
 	/// <summary>
-	/// Static, so the chosen car index carries into the ride scene (motorsecim). Start sets it
-	/// back to 0 with car a1 shown, matching kilit's slot 0.
+	/// Static, so the chosen bike index carries into the ride scene (motorsecim). Start sets it
+	/// back to 0 with bike a1 shown, matching kilit's slot 0.
 	/// </summary>
 	public static int sayac;
 
@@ -41,7 +41,7 @@ public class menu : MonoBehaviour {
 	public Image fren;
 
 	/// <summary>
-	/// The counter steps first and the matching car is then shown. Its bar values must match the
+	/// The counter steps first and the matching bike is then shown. Its bar values must match the
 	/// same index in sol and in Start, for example index 0 uses 0.2, 0.15 and 0.25.
 	/// </summary>
 	public void sag()
@@ -173,7 +173,7 @@ public class menu : MonoBehaviour {
 			manevra.fillAmount=0.8f;
 			fren.fillAmount=0.8f;
 		}
-		// At the upper end, the step above reaches 9, which matches no car, so the display stays
+		// At the upper end, the step above reaches 9, which matches no bike, so the display stays
 		// on a9 and the counter is set back to 8.
 		if (sayac == 8 || sayac >= 8) {
 			
@@ -312,7 +312,7 @@ public class menu : MonoBehaviour {
 			manevra.fillAmount=0.8f;
 			fren.fillAmount=0.8f;
 		}
-		// At the lower end, -1 matches no car, so a1 stays shown and the counter is set back to 0.
+		// At the lower end, -1 matches no bike, so a1 stays shown and the counter is set back to 0.
 		if (sayac == 0 || sayac <= 0) {
 			
 			sayac = 0;
