@@ -23,7 +23,7 @@ public class reklamADS : MonoBehaviour {
 		// Only a fully watched video pays 200, saved at once; skipped or failed pays nothing.
 		switch (result){case ShowResult.Finished:
 			kilit.paradurum =kilit.paradurum+200;
-			para.text = (kilit.paradurum).ToString ();
+			para.text = kilit.paradurum.ToString ();
 			PlayerPrefs.SetFloat("para",kilit.paradurum);
 			Debug.Log ("The ad was successfully shown.");
 			break;

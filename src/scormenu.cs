@@ -15,10 +15,10 @@ public class scormenu : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Distance points are snc times 10, floored: snc 12.34 gives 123.
-		yol.text = (Mathf.Floor (temas.snc*10)).ToString ();
-		makas.text = (temas.paradurum).ToString ();
-		zaman.text = (temas.zamann).ToString ();
-		toplam.text = ((temas.paradurum+temas.zamann+Mathf.Floor (temas.snc*10))).ToString ();
+		yol.text = Mathf.Floor (temas.snc*10).ToString ();
+		makas.text = temas.paradurum.ToString ();
+		zaman.text = temas.zamann.ToString ();
+		toplam.text = (temas.paradurum+temas.zamann+Mathf.Floor (temas.snc*10)).ToString ();
 		// This run's total is added to saved money and written to PlayerPrefs.
 		kilit.paradurum = kilit.paradurum + temas.paradurum+temas.zamann+Mathf.Floor (temas.snc*10);
 		PlayerPrefs.SetFloat("para",kilit.paradurum);
